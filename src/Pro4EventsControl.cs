@@ -56,7 +56,7 @@ namespace WindowsFormsApplication1
         public void openSerialPort()
         {
             string pro4EventsPortName = getPro4PortName();
-            if (pro4EventsPortName == null)
+            if (pro4EventsPortName == null || pro4EventsPortName == "")
             {
                 MessageBox.Show("No Pro 4 Found");
                 eventsLabel.Enabled = false;
@@ -160,7 +160,7 @@ namespace WindowsFormsApplication1
                 {
                     eventlogReadout = eventlogReadout.Substring(1);
                 }
-                eventsRichTextBox.AppendText(eventlogReadout);
+                eventsRichTextBox.AppendText(eventlogReadout.Replace('\r', '\n'));
             
             }
 
@@ -413,7 +413,7 @@ namespace WindowsFormsApplication1
                 {
                     eventlogReadout = eventlogReadout.Substring(1);
                 }
-                eventsRichTextBox.AppendText(eventlogReadout);
+                eventsRichTextBox.AppendText(eventlogReadout.Replace('\r', '\n'));
 
             }
 

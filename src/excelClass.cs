@@ -45,7 +45,7 @@ namespace WindowsFormsApplication1
             newApp.Visible = true;
 
             Excel.Workbooks books = newApp.Workbooks;
-            Excel.Workbook printBook = newBook.Worksheets[1];
+            Excel.Worksheet printBook = newBook.Worksheets[1];
         }
 
         /** get the data from the survey*/

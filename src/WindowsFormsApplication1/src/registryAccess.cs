@@ -19,6 +19,7 @@ namespace WindowsFormsApplication1
                     return resultString;
                 }
                 resultString = (string)serial_port_key.GetValue(@"\Device\USBSER000");
+                serial_port_key.Close();
             }
             catch(Exception ex)
             {
