@@ -169,15 +169,10 @@ namespace Microsoft.Office.Interop.Excel
             get { return new Range(this, 1, 1, Rows, 16384); }
         }
 
-        /** the range of an address such as "A1:H1", or of two cells*/
+        /** the range of an address such as "A1:H1"; excelClass gives no second cell*/
         public Range get_Range(object cell1, object cell2)
         {
-            string address = (string)cell1;
-            if (cell2 is string)
-            {
-                address += ":" + cell2;
-            }
-            string[] corners = address.Split(':');
+            string[] corners = ((string)cell1).Split(':');
             int row, column, lastRow, lastColumn;
             Parse(corners[0], out row, out column);
             Parse(corners[corners.Length - 1], out lastRow, out lastColumn);
