@@ -141,7 +141,7 @@ namespace WindowsFormsApplication1
             Assert.Equal(new[] { "No Events to Save" }, ui.click(control, "saveControl_Click"));
             connect(2);
             download();
-            string saved = Path.GetTempFileName();
+            string saved = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
             using (Timer timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (sender, e) =>
@@ -164,7 +164,7 @@ namespace WindowsFormsApplication1
                     }
                 };
                 timer.Start();
-                ui.click(control, "saveControl_Click", DialogResult.Yes);
+                Assert.Empty(ui.click(control, "saveControl_Click"));
             }
             Assert.Equal(stored[0] + "\r\n" + stored[1] + "\r\n", File.ReadAllText(saved));
             File.Delete(saved);
