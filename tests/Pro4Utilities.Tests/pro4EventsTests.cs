@@ -25,6 +25,7 @@ namespace WindowsFormsApplication1
         readonly pro4EventsControl control;
         readonly SerialPort port;
         readonly RichTextBox window;
+        readonly NumericUpDown counter;
 
         public pro4EventsTests()
         {
@@ -40,6 +41,7 @@ namespace WindowsFormsApplication1
             port = ui.field<SerialPort>(control, "pro4SerialPort");
             port.ReadTimeout = 10000;
             window = ui.field<RichTextBox>(control, "eventsRichTextBox");
+            counter = ui.field<NumericUpDown>(control, "eventsUpDownCounter");
             form.Show();
         }
 
@@ -66,7 +68,7 @@ namespace WindowsFormsApplication1
         void connect(int count)
         {
             Assert.Empty(ui.click(control, "connectControl_Click"));
-            ui.field<NumericUpDown>(control, "eventsUpDownCounter").Value = count;
+            counter.Value = count;
             ui.click(control, "numEventsOKControl_Click");
         }
 
@@ -114,7 +116,7 @@ namespace WindowsFormsApplication1
             Assert.Equal(new[] { "Number of Events limited to 1 through 1000" }, download());
             Assert.Equal("", window.Text);
 
-            ui.field<NumericUpDown>(control, "eventsUpDownCounter").Value = 1;
+            counter.Value = 1;
             download();
             Assert.Equal(new[] { "Events=1" }, unplug());
         }
@@ -128,7 +130,7 @@ namespace WindowsFormsApplication1
 
             ui.click(control, "clearEventsControl_Click", DialogResult.Yes);
             Assert.True(port.IsOpen);
-            ui.field<NumericUpDown>(control, "eventsUpDownCounter").Value = 2;
+            counter.Value = 2;
             download();
             Assert.Equal("", window.Text);
             Assert.Equal(new[] { "EraseEvents", "Events=2" }, unplug());
