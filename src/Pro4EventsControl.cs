@@ -92,6 +92,7 @@ namespace WindowsFormsApplication1
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
+                EventsCancelButton_Click(this, EventArgs.Empty);
             }
         }
         
@@ -249,6 +250,10 @@ namespace WindowsFormsApplication1
                 {
                     openSerialPort();
                 }
+                if (pro4Connected == false)
+                {
+                    return;
+                }
 
                 string eventsEraseCommandString;
 
@@ -348,6 +353,10 @@ namespace WindowsFormsApplication1
         {
             openSerialPort();
             numEventsPanel.Visible = true;
+            if (pro4Connected == false)
+            {
+                cancelControl_Click(sender, e);
+            }
         }
 
         private void cancelControl_Click(object sender, EventArgs e)
@@ -507,6 +516,10 @@ namespace WindowsFormsApplication1
                 if (pro4SerialPort.IsOpen == false)
                 {
                     openSerialPort();
+                }
+                if (pro4Connected == false)
+                {
+                    return;
                 }
 
                 string eventsEraseCommandString;

@@ -55,13 +55,19 @@ namespace WindowsFormsApplication1
             Excel.Workbook wb;
             Excel.Application _excelApp = null;
             _excelApp = new Excel.Application();
-            wb = _excelApp.Workbooks.Open(fileName);
-            Excel.Sheets wSheets = wb.Worksheets;
+            try
+            {
+                wb = _excelApp.Workbooks.Open(fileName);
+                Excel.Sheets wSheets = wb.Worksheets;
                 Excel.Worksheet wWorksheet = (Excel.Worksheet)wSheets[tabName];
-                Excel.Range xlRange = wWorksheet.get_Range("A1:A" + "1", System.Type.Missing);           
+                Excel.Range xlRange = wWorksheet.get_Range("A1:A" + "1", System.Type.Missing);
                 resultString =  (string)(xlRange.Text as string);
-            
-            wb.Close(false, fileName);
+                wb.Close(false, fileName);
+            }
+            finally
+            {
+                _excelApp.Quit();
+            }
             return resultString;
         }
 
@@ -72,12 +78,19 @@ namespace WindowsFormsApplication1
             String resultString="";
             Excel.Application _excelApp = null;
             _excelApp = new Excel.Application();
-            wb = _excelApp.Workbooks.Open(thisSurvey);
-            Excel.Sheets wSheets = wb.Worksheets;
-            Excel.Worksheet wWorksheet = (Excel.Worksheet)wSheets["Sheet1"];
-            Excel.Range xlRange = wWorksheet.get_Range("A1:A" + "1", System.Type.Missing);
-            resultString = (string)(xlRange.Text as string);
-            wb.Close(false, thisSurvey);
+            try
+            {
+                wb = _excelApp.Workbooks.Open(thisSurvey);
+                Excel.Sheets wSheets = wb.Worksheets;
+                Excel.Worksheet wWorksheet = (Excel.Worksheet)wSheets["Sheet1"];
+                Excel.Range xlRange = wWorksheet.get_Range("A1:A" + "1", System.Type.Missing);
+                resultString = (string)(xlRange.Text as string);
+                wb.Close(false, thisSurvey);
+            }
+            finally
+            {
+                _excelApp.Quit();
+            }
             return resultString;
         }
 

@@ -20,6 +20,12 @@ namespace Microsoft.Office.Interop.Excel
         {
             Workbooks = new Workbooks(this);
         }
+
+        /** ends the program: its workbooks close unsaved*/
+        public void Quit()
+        {
+            Workbooks.CloseAll();
+        }
     }
 
     /** the workbooks open in an Application*/
@@ -90,6 +96,11 @@ namespace Microsoft.Office.Interop.Excel
         internal void Remove(Workbook book)
         {
             books.Remove(book);
+        }
+
+        internal void CloseAll()
+        {
+            books.Clear();
         }
     }
 

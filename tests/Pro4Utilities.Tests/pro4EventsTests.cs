@@ -189,13 +189,37 @@ namespace WindowsFormsApplication1
         [Fact]
         public void connectWithNoPro4PluggedInSaysSo()
         {
+            connect(1);
             unplug();
             Assert.Equal(new[] { "No Pro 4 Found" }, ui.click(control, "connectControl_Click"));
             Assert.False(port.IsOpen);
+            Assert.False(ui.field<Panel>(control, "numEventsPanel").Visible);
+            Assert.False(ui.field<Label>(control, "downloadControl").Enabled);
+            Assert.Equal(new[] { "This will clear all Pro4 Events. Proceed?", "No Pro 4 Found" },
+                ui.click(control, "clearEventsControl_Click", DialogResult.Yes));
 
             Registry.LocalMachine.DeleteSubKeyTree(@"HARDWARE\DEVICEMAP\SERIALCOMM");
             Assert.Equal(new[] { "FAILED TO OPEN REGISTRY", "No Pro 4 Found" }, ui.click(control, "connectControl_Click"));
             Assert.False(port.IsOpen);
+        }
+
+        [Fact]
+        public void aPortThatWillNotOpenLeavesThePro4Disconnected()
+        {
+            connect(1);
+            unplug();
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"HARDWARE\DEVICEMAP\SERIALCOMM"))
+            {
+                key.SetValue(@"\Device\USBSER000", "/dev/pro4-gone");
+            }
+            Assert.Single(ui.click(control, "connectControl_Click"));
+            Assert.False(ui.field<Panel>(control, "numEventsPanel").Visible);
+            Assert.False(ui.field<Label>(control, "downloadControl").Enabled);
+
+            Assert.Single(ui.click(control, "pro4ConnectButton_Click"));
+            Assert.False(ui.field<Button>(control, "eventsDownloadButton").Enabled);
+            Assert.Equal(2, ui.click(control, "clearEventsButton_Click", DialogResult.Yes).Count);
+            Registry.LocalMachine.DeleteSubKeyTree(@"HARDWARE\DEVICEMAP\SERIALCOMM");
         }
     }
 }
