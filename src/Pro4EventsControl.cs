@@ -171,36 +171,36 @@ namespace WindowsFormsApplication1
             if (eventsRichTextBox.Text != "")
             {
 
-                char[] charactersToTrim = { '\u000A' };
+                char[] lineSplitter = { '\u000A' };
 
                 string crlfString = "\x0D" + "\x0A";
 
                 string[] stringLinesFromRichTextBox;
-                StreamWriter logFilePriralin;
+                StreamWriter logFileWriter;
                 string allLogEventsFromPro4;
 
-                SaveFileDialog logFilePriralin_SaveDialogBox = new SaveFileDialog();
-                logFilePriralin_SaveDialogBox.InitialDirectory = @"C:\";
-                logFilePriralin_SaveDialogBox.ShowDialog();
-                string filenameString = logFilePriralin_SaveDialogBox.FileName;
+                SaveFileDialog logFile_SaveDialogBox = new SaveFileDialog();
+                logFile_SaveDialogBox.InitialDirectory = @"C:\";
+                logFile_SaveDialogBox.ShowDialog();
+                string filenameString = logFile_SaveDialogBox.FileName;
 
-                if (logFilePriralin_SaveDialogBox.FileName != "")
+                if (logFile_SaveDialogBox.FileName != "")
                 {
                     allLogEventsFromPro4 = eventsRichTextBox.Text;
-                    stringLinesFromRichTextBox = allLogEventsFromPro4.Split(charactersToTrim);
-                    logFilePriralin = new StreamWriter(filenameString);
+                    stringLinesFromRichTextBox = allLogEventsFromPro4.Split(lineSplitter);
+                    logFileWriter = new StreamWriter(filenameString);
 
                     for (int i = 0; i < stringLinesFromRichTextBox.Count(); i++)
                     {
 
                         if (stringLinesFromRichTextBox[i] != "")
                         {
-                            logFilePriralin.NewLine = crlfString;
-                            logFilePriralin.WriteLine(stringLinesFromRichTextBox[i]);
+                            logFileWriter.NewLine = crlfString;
+                            logFileWriter.WriteLine(stringLinesFromRichTextBox[i]);
 
                         }
                     }
-                    logFilePriralin.Close();
+                    logFileWriter.Close();
 
 
                 }
@@ -217,7 +217,7 @@ namespace WindowsFormsApplication1
             // create a new instance of the excel object, open a workbook and write the events file to it.
 
 
-            //  incorporate a chockcell which prevents from issuing this command if the richtextBox is empty
+            //  incorporate a check which prevents from issuing this command if the richtextBox is empty
 
             if (eventsRichTextBox.Text != "")
             {
@@ -433,36 +433,36 @@ namespace WindowsFormsApplication1
             if (eventsRichTextBox.Text != "")
             {
 
-                char[] charactersToTrim = { '\u000A' };
+                char[] lineSplitter = { '\u000A' };
 
                 string crlfString = "\x0D" + "\x0A";
 
                 string[] stringLinesFromRichTextBox;
-                StreamWriter logFilePriralin;
+                StreamWriter logFileWriter;
                 string allLogEventsFromPro4;
 
-                SaveFileDialog logFilePriralin_SaveDialogBox = new SaveFileDialog();
-                logFilePriralin_SaveDialogBox.InitialDirectory = @"C:\";
-                logFilePriralin_SaveDialogBox.ShowDialog();
-                string filenameString = logFilePriralin_SaveDialogBox.FileName;
+                SaveFileDialog logFile_SaveDialogBox = new SaveFileDialog();
+                logFile_SaveDialogBox.InitialDirectory = @"C:\";
+                logFile_SaveDialogBox.ShowDialog();
+                string filenameString = logFile_SaveDialogBox.FileName;
 
-                if (logFilePriralin_SaveDialogBox.FileName != "")
+                if (logFile_SaveDialogBox.FileName != "")
                 {
                     allLogEventsFromPro4 = eventsRichTextBox.Text;
-                    stringLinesFromRichTextBox = allLogEventsFromPro4.Split(charactersToTrim);
-                    logFilePriralin = new StreamWriter(filenameString);
+                    stringLinesFromRichTextBox = allLogEventsFromPro4.Split(lineSplitter);
+                    logFileWriter = new StreamWriter(filenameString);
 
                     for (int i = 0; i < stringLinesFromRichTextBox.Count(); i++)
                     {
 
                         if (stringLinesFromRichTextBox[i] != "")
                         {
-                            logFilePriralin.NewLine = crlfString;
-                            logFilePriralin.WriteLine(stringLinesFromRichTextBox[i]);
+                            logFileWriter.NewLine = crlfString;
+                            logFileWriter.WriteLine(stringLinesFromRichTextBox[i]);
 
                         }
                     }
-                    logFilePriralin.Close();
+                    logFileWriter.Close();
 
 
                 }
@@ -479,7 +479,7 @@ namespace WindowsFormsApplication1
             // create a new instance of the excel object, open a workbook and write the events file to it.
 
 
-            //  incorporate a chockcell which prevents from issuing this command if the richtextBox is empty
+            //  incorporate a check which prevents from issuing this command if the richtextBox is empty
 
             if (eventsRichTextBox.Text != "")
             {
