@@ -118,10 +118,10 @@ namespace WindowsFormsApplication1
             eventHeadings = newSheet.get_Range("A1:H1", System.Reflection.Missing.Value);
             eventHeadings.Font.Italic = true;
             eventHeadings.Font.Bold = true;
-            string[] mystring = {"Date      ", "Time", "Speed", "Units", "Range", "Units", "Track", "Units"};
-            for (int i = 0; i < mystring.Count(); i++)
+            string[] headings = {"Date      ", "Time", "Speed", "Units", "Range", "Units", "Track", "Units"};
+            for (int i = 0; i < headings.Count(); i++)
             {
-                newSheet.Cells[1, i + 1] = mystring[i];
+                newSheet.Cells[1, i + 1] = headings[i];
             }
         }
 
