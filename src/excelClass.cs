@@ -53,15 +53,14 @@ namespace WindowsFormsApplication1
         {
             String resultString="";
             Excel.Workbook wb;
-            Excel.Application _excelApp = null;
-            _excelApp = new Excel.Application();
+            Excel.Application _excelApp = new Excel.Application();
             try
             {
                 wb = _excelApp.Workbooks.Open(fileName);
                 Excel.Sheets wSheets = wb.Worksheets;
                 Excel.Worksheet wWorksheet = (Excel.Worksheet)wSheets[tabName];
-                Excel.Range xlRange = wWorksheet.get_Range("A1:A" + "1", System.Type.Missing);
-                resultString =  (string)(xlRange.Text as string);
+                Excel.Range xlRange = wWorksheet.get_Range("A1:A1", System.Type.Missing);
+                resultString = xlRange.Text as string;
                 wb.Close(false, fileName);
             }
             finally
@@ -76,15 +75,14 @@ namespace WindowsFormsApplication1
         {
             Excel.Workbook wb;
             String resultString="";
-            Excel.Application _excelApp = null;
-            _excelApp = new Excel.Application();
+            Excel.Application _excelApp = new Excel.Application();
             try
             {
                 wb = _excelApp.Workbooks.Open(thisSurvey);
                 Excel.Sheets wSheets = wb.Worksheets;
                 Excel.Worksheet wWorksheet = (Excel.Worksheet)wSheets["Sheet1"];
-                Excel.Range xlRange = wWorksheet.get_Range("A1:A" + "1", System.Type.Missing);
-                resultString = (string)(xlRange.Text as string);
+                Excel.Range xlRange = wWorksheet.get_Range("A1:A1", System.Type.Missing);
+                resultString = xlRange.Text as string;
                 wb.Close(false, thisSurvey);
             }
             finally
@@ -103,8 +101,7 @@ namespace WindowsFormsApplication1
         /** open the output file*/
         public void OpenWorkBook()
         {
-            Excel.Application myexcelapp = null;
-            myexcelapp = new Excel.Application();
+            Excel.Application myexcelapp = new Excel.Application();
             myexcelapp.Visible = true;
             newBook = myexcelapp.Workbooks.Add(System.Reflection.Missing.Value);
             Excel.Sheets worksheets = newBook.Worksheets;
