@@ -105,8 +105,7 @@ namespace WindowsFormsApplication1
             // registryAccess class looks only for a Pro 4 port name.
 
             registryAccess RegistryAccess = new registryAccess();
-            String proPortName = RegistryAccess.searchforPro4Entry();
-            return proPortName;
+            return RegistryAccess.searchforPro4Entry();
         }
 
         #endregion
@@ -535,15 +534,6 @@ namespace WindowsFormsApplication1
 
         private void numEventsOKControl_Click(object sender, EventArgs e)
         {
-            try
-            {
-                Int32 intNumEvents = (Int32)eventsUpDownCounter.Value;
-
-            }
-            catch (FormatException f)
-            {
-                MessageBox.Show(f.Message);
-            }
             numEventsPanel.Visible = false;
             excelControl.Enabled= true;
             saveControl.Enabled= true;
